@@ -751,6 +751,7 @@ namespace AlvaLix
 			this.checkBoxCore6.TabIndex = 56;
 			this.checkBoxCore6.Text = "core 6";
 			this.checkBoxCore6.UseVisualStyleBackColor = true;
+			this.checkBoxCore6.CheckedChanged += new System.EventHandler(this.checkBoxCore6_CheckedChanged);
 			// 
 			// checkBoxCore8
 			// 

@@ -392,7 +392,7 @@ namespace AlvaLix
 		/// <summary>
 		/// Maps a scaling percentage to the nearest ComboDPI entry by midpoint thresholds. For
 		/// example, 144 passes &gt;112 and &gt;137 and gives index 2, which is "150". Anything
-		/// above 287 reaches the last entry, "350", through the clamp below.
+		/// above 325 reaches the last entry, "350".
 		/// </summary>
 		private int DPIvalue2index(int mainDPI) {
 			int index = 0;
@@ -402,13 +402,10 @@ namespace AlvaLix
 			if (mainDPI>187) index++;
 			if (mainDPI>212) index++;
 			if (mainDPI>237) index++;
-			if (mainDPI>262) index++;
-			if (mainDPI>287) index++;
-			if (mainDPI>312) index++;
-			if (mainDPI>337) index++;
+			if (mainDPI>275) index++;
+			if (mainDPI>325) index++;
 
-			// The clamp keeps the index inside the combo box list, because the thresholds can
-			// produce one more step than there are items.
+			// The clamp keeps the index inside the combo box list.
 			if (index>comboBoxDPI.Items.Count-1 ) {
 				index = comboBoxDPI.Items.Count-1;
 			}
@@ -1418,6 +1415,11 @@ namespace AlvaLix
 		}
 
 		void checkBoxCore5_CheckedChanged(object sender, EventArgs e)
+		{
+			setSelectedProcessAffinity();
+		}		
+		
+		void checkBoxCore6_CheckedChanged(object sender, EventArgs e)
 		{
 			setSelectedProcessAffinity();
 		}		
