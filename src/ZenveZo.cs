@@ -933,8 +933,12 @@ namespace AlvaLix
 				} else {
 					// new process. Add to the list.
 					ListViewItem li = new ListViewItem();
-					li.Text = p.ProcessName;
-					li.ToolTipText = p.MainWindowTitle;
+					try {
+						li.Text = p.ProcessName;
+						li.ToolTipText = p.MainWindowTitle;
+					} catch (InvalidOperationException) {
+						continue;	// exited since the listing. Not added.
+					}
 					li.Tag = p;
 					listProcess.Items.Add(li);
 				}
