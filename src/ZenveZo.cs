@@ -128,6 +128,7 @@ namespace AlvaLix
 		    	} catch (Exception ) {
 		    		System.Console.WriteLine("[Exception] LoadRegistry: some item failed loading.");
 		    	}
+		    	rkAll.Close();
 				return true;
 			}
 			
@@ -150,6 +151,7 @@ namespace AlvaLix
 		    		rkAll.SetValue("PowerPlan", PowerPlan);
 		    		rkAll.SetValue("FanActive", FanActive);
 		    		rkAll.SetValue("HotKeyIndex", HotKeyIndex);
+		    		rkAll.Close();
 		    	}
 		    }
 		}
@@ -175,6 +177,7 @@ namespace AlvaLix
 		
 		private int hnvGPU0 = 0;
 		private int lastGPUload = 0;
+		private long lastDISKidle = 0, lastDISKread = 0, lastDISKwrite = 0;
 		private string GPU0FullName = "";
 		private bool updating = true;
 		/// <summary>
@@ -186,8 +189,8 @@ namespace AlvaLix
 		private bool activeWebcam = true;
 		/// <summary>
 		/// Set true only after the selected process's priority and affinity were read with a
-		/// non-zero mask. It is cleared after any failed read or write. Writes to the process
-		/// happen only while it is true.
+		/// non-zero mask. It is cleared while a newly selected process is read and after any
+		/// failed read or write. Writes to the process happen only while it is true.
 		/// </summary>
 		private bool processTouchable = false;
 		private string Welvaren = SystemInformation.ComputerName.ToUpperInvariant();
@@ -689,7 +692,8 @@ namespace AlvaLix
 
 		/// <summary>
 		/// Only the first disk whose instance name matches RegexSSD is used. If none matches, "---"
-		/// is returned.
+		/// is returned. Its counters add up from boot, so the load is taken from their growth since
+		/// the previous reading.
 		/// </summary>
 		private string loadDISK() {
 			string retLoad = "---";
@@ -705,9 +709,14 @@ namespace AlvaLix
 						long timeIdle = long.Parse(perfData.GetPropertyValue("IdleTime").ToString());
 						long timeRead = long.Parse(perfData.GetPropertyValue("ReadTime").ToString());
 						long timeWrite = long.Parse(perfData.GetPropertyValue("WriteTime").ToString());
+						long busy = (timeRead-lastDISKread)+(timeWrite-lastDISKwrite);
+						long idle = timeIdle-lastDISKidle;
+						lastDISKidle = timeIdle;
+						lastDISKread = timeRead;
+						lastDISKwrite = timeWrite;
 						// Busy share in whole percent. For example, read 10, write 30 and idle 160
-						// give 40*100/200 = 20.
-						retLoad = (((timeRead+timeWrite)*100)/(timeIdle+timeRead+timeWrite)).ToString();
+						// more than before give 40*100/200 = 20; no busy time gives 0.
+						retLoad = (busy==0) ? "0" : ((busy*100)/(idle+busy)).ToString();
 						break;
 					}
 				}
@@ -770,7 +779,7 @@ namespace AlvaLix
 				ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
 				ManagementObjectCollection disks = searcher.Get();
 				foreach (ManagementObject disk in disks) {
-					ram = disk.GetPropertyValue("TotalVisibleMemorySize").ToString()+" bytes";
+					ram = disk.GetPropertyValue("TotalVisibleMemorySize").ToString()+" KB";
 				}
 			} catch (Exception ex) {
 				Console.WriteLine("Exception: {0}",ex.ToString());
@@ -968,6 +977,7 @@ namespace AlvaLix
 		{
 			if (listProcess.SelectedItems.Count==1) {
 				Process p = listProcess.SelectedItems[0].Tag as Process;
+				processTouchable = false;	// nothing is written while the controls are filled.
 				try {
 					switch (p.PriorityClass) {
 						case ProcessPriorityClass.Idle:
@@ -1335,6 +1345,7 @@ namespace AlvaLix
 			info.Arguments = (parts.Length>1) ? parts[1] : "";
 			p.StartInfo = info;
 			p.Start();
+			p.Dispose();
 		}
 
 		void comboBoxCoolingPolicy_SelectedIndexChanged(object sender, EventArgs e)
